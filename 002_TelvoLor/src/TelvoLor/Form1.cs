@@ -269,6 +269,8 @@ namespace TelvoLor
             txtBCC.Text = strBCC;
 
             string Intervall = Properties.Settings.Default.Intervall;
+            // An empty interval becomes 20 seconds, as in cmdSenden_Click; the timer tick parses it.
+            if (Intervall == "") { Intervall = "20"; }
             txtIntervall.Text = Intervall;
 
             bool bol = false;
@@ -984,13 +986,6 @@ namespace TelvoLor
             mail.To.Add(strTo);
 
 
-            bool bolAntwortstimmt = AdresseStimmt.MailAdresseOK(AntwortAdresse);
-            if (bolAntwortstimmt == true)
-            {
-                mail.ReplyToList.Add(AntwortAdresse);
-                bool bol = Prot.ProtokollEintragSchreiben(Global.ProgrammKuerzel, "Empfängeradresse OK: " + strTo, 0, 10);
-            }
-
             if (txtBCC.Text != "")
             {
                 // Assigning the test address to txtBCC also fires txtBCC_TextChanged. Because
@@ -1046,6 +1041,13 @@ namespace TelvoLor
                 Adresse = txtMeineEMail2.Text;
                 AntwortAdresse = txtReplyTo2.Text; 
                 Prot.ProtokollEintragSchreiben(Global.ProgrammKuerzel, "Übernehme Account-Daten aus Tab2", 0, 10);
+            }
+
+            bool bolAntwortstimmt = AdresseStimmt.MailAdresseOK(AntwortAdresse);
+            if (bolAntwortstimmt == true)
+            {
+                mail.ReplyToList.Add(AntwortAdresse);
+                bool bol = Prot.ProtokollEintragSchreiben(Global.ProgrammKuerzel, "Empfängeradresse OK: " + strTo, 0, 10);
             }
 
 
