@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using Xunit;
 
@@ -27,6 +28,23 @@ namespace TelvoLor.Tests
             string Ganz = Path.Combine(Pfad, Name);
             File.WriteAllText(Ganz, Inhalt);
             return Ganz;
+        }
+
+        /// <summary>
+        /// Startet eine Kopie von TelvoLor.exe in diesem Ordner als eigenes Programm, mit eigenen
+        /// Einstellungen, und wartet höchstens zwei Minuten auf sein Ende.
+        /// </summary>
+        public void TelvoLorAusfuehren()
+        {
+            File.Copy(typeof(Form1).Assembly.Location, Path.Combine(Pfad, "TelvoLor.exe"));
+            var Start = new ProcessStartInfo("mono", "TelvoLor.exe") { WorkingDirectory = Pfad, UseShellExecute = false };
+            Start.EnvironmentVariables["XDG_DATA_HOME"] = Path.Combine(Pfad, "xdg");
+            using (var Prozess = Process.Start(Start))
+            {
+                bool Beendet = Prozess.WaitForExit(120000);
+                if (!Beendet) { Prozess.Kill(); }
+                Assert.True(Beendet, "TelvoLor hat sich nicht selbst beendet.");
+            }
         }
 
         public string Protokoll()

@@ -1,0 +1,136 @@
+using System;
+using System.Text;
+using System.Windows.Forms;
+using Xunit;
+
+namespace TelvoLor.Tests
+{
+    public class SendeTests
+    {
+        const string Konto1 = "absender@firma.example:geheim1";
+
+        static string Base64(string Text)
+        {
+            return Convert.ToBase64String(Encoding.UTF8.GetBytes(Text));
+        }
+
+        static T Steuerelement<T>(Form1 Fenster, string Name) where T : Control
+        {
+            return (T)Fenster.Controls.Find(Name, true)[0];
+        }
+
+        static void Konto1Einstellen()
+        {
+            Properties.Settings.Default.SMTPServer = "localhost";
+            Properties.Settings.Default.Benutzername = "absender";
+            Properties.Settings.Default.Passwort = Base64("geheim1");
+            Properties.Settings.Default.MeineEMail = "absender@firma.example";
+        }
+
+        [Fact]
+        public void Sendelauf_als_eigenes_Programm_schickt_jeder_Adresse_eine_Mail_und_endet()
+        {
+            using (var Ordner = new TestOrdner())
+            using (var Server = new SmtpStandIn(Konto1))
+            {
+                Ordner.Datei("Kontakt.ini", "[SMTP]\nServerName=localhost\nUserName=absender\nPassword=geheim1\n[Sender]\nName=Anna Absender\nEmail=absender@firma.example\nOrganization=Firma\nReplyTo=antwort@firma.example\n");
+                Ordner.Datei("SMTP.txt", "absender;geheim1");
+                Ordner.Datei("nachricht.txt", "Hallo [EMailAdresse]!");
+                Ordner.Datei("liste.txt", "Anhang-Inhalt");
+                Ordner.Datei("MailDat.txt", "EMailAdresse=eins@kunde.example\nEMailAdresse=zwei@kunde.example\nBetreff=Rundschreiben\nNachricht=nachricht.txt\nDateiname=liste.txt\nBCC=kopie@firma.example\n");
+
+                Ordner.TelvoLorAusfuehren();
+
+                Assert.Equal(2, Server.Mails().Length);
+                foreach (string Adresse in new[] { "eins@kunde.example", "zwei@kunde.example" })
+                {
+                    string Mail = Server.Mail(Adresse);
+                    Assert.Contains("X-Login: absender@firma.example\n", Mail);
+                    Assert.Contains("X-RcptTo: " + Adresse + ", kopie@firma.example\n", Mail);
+                    Assert.Contains("Reply-To: antwort@firma.example\n", Mail);
+                    Assert.Contains("Subject: Rundschreiben\n", Mail);
+                    Assert.Contains("Hallo " + Adresse + "!", Mail);
+                    Assert.Contains("filename=liste.txt\n\n" + Base64("Anhang-Inhalt"), Mail);
+                }
+            }
+        }
+
+        [Fact]
+        public void Zweites_Konto_sendet_an_Adressen_seines_Anbieters()
+        {
+            using (var Ordner = new TestOrdner())
+            using (var Server = new SmtpStandIn(Konto1, "absender@gmx.example:geheim2"))
+            {
+                Konto1Einstellen();
+                Properties.Settings.Default.SMTPServer2 = "mail.gmx.example";
+                Properties.Settings.Default.Passwort2 = Base64("geheim2");
+                Properties.Settings.Default.MeineEMail2 = "absender@gmx.example";
+                Ordner.Datei("nachricht.txt", "Hallo");
+                Ordner.Datei("MailDat.txt", "EMailAdresse=kunde@gmx.example\nEMailAdresse=kunde@firma.example\nNachricht=nachricht.txt\nNichtSofortSenden=ja\n");
+
+                using (var Fenster = new Form1())
+                {
+                    Fenster.MailAnNaechsteAdresseSenden();
+                    Fenster.MailAnNaechsteAdresseSenden();
+                }
+
+                Assert.Contains("X-Login: absender@gmx.example\n", Server.Mail("kunde@gmx.example"));
+                Assert.Contains("X-Login: absender@firma.example\n", Server.Mail("kunde@firma.example"));
+            }
+        }
+
+        [Fact]
+        public void AntwortGeben_mit_zwei_Adressen_faerbt_rot_und_sendet_nicht()
+        {
+            using (var Ordner = new TestOrdner())
+            {
+                Ordner.Datei("MailNachricht.txt", "Hallo");
+                Ordner.Datei("MailDat.xml", "<Document><Empfaenger EMailAdresse=\"eins@kunde.example\"/><Empfaenger EMailAdresse=\"zwei@kunde.example\"/>"
+                    + "<WeitereInformationen Betreff=\"Frage\" Nachricht=\"MailNachricht.txt\" AntwortGeben=\"ja\"/></Document>");
+                using (var Fenster = new Form1())
+                {
+                    typeof(Form1).GetMethod("cmdSenden_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(Fenster, new object[] { null, EventArgs.Empty });
+
+                    Assert.Equal(System.Drawing.Color.IndianRed, Fenster.BackColor);
+                    Assert.True(Steuerelement<TextBox>(Fenster, "txtBetreff").Enabled);
+                }
+            }
+        }
+
+        [Fact]
+        public void Ohne_Benutzer_und_Passwort_wird_nicht_gesendet()
+        {
+            using (var Ordner = new TestOrdner())
+            using (var Fenster = new Form1())
+            {
+                Fenster.EineMailSendenTimer_Tick(null, EventArgs.Empty);
+
+                Assert.Equal(System.Drawing.Color.IndianRed, Steuerelement<TextBox>(Fenster, "txtBenutzername").BackColor);
+                Assert.Equal(System.Drawing.Color.IndianRed, Steuerelement<TextBox>(Fenster, "txtPasswort").BackColor);
+                Assert.Single(Steuerelement<ListBox>(Fenster, "lstEmpfaenger").Items);
+            }
+        }
+
+        [Fact]
+        public void Fehlender_Anhang_faerbt_die_Liste_rot_und_das_Programm_bleibt_offen()
+        {
+            using (var Ordner = new TestOrdner())
+            using (var Server = new SmtpStandIn(Konto1))
+            {
+                Konto1Einstellen();
+                Ordner.Datei("nachricht.txt", "Hallo");
+                Ordner.Datei("MailDat.txt", "EMailAdresse=eins@kunde.example\nNachricht=nachricht.txt\nDateiname=fehlt.pdf\nImmerImVordergrund=ja\n");
+                using (var Fenster = new Form1())
+                {
+                    Fenster.EineMailSendenTimer_Tick(null, EventArgs.Empty);
+
+                    Assert.Equal(System.Drawing.Color.IndianRed, Steuerelement<ListBox>(Fenster, "lstAnhang").BackColor);
+                    Assert.False(Steuerelement<Button>(Fenster, "cmdSenden").Enabled);
+                    Assert.False(Fenster.IsDisposed);
+                }
+                Assert.DoesNotContain("fehlt.pdf", Server.Mail("eins@kunde.example"));
+            }
+        }
+    }
+}
