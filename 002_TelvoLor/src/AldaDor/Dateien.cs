@@ -244,14 +244,14 @@ namespace AldaDor
             }            
         }
         /// <summary>
-        /// Replaces the whole file content. File.WriteAllText writes UTF-8 without a byte order
-        /// mark.
+        /// Replaces the whole file content. Without Kodierung, File.WriteAllText writes UTF-8
+        /// without a byte order mark.
         /// </summary>
-        public bool TextDateiSchreiben(string Dateiname, string Inhalt)
+        public bool TextDateiSchreiben(string Dateiname, string Inhalt, Encoding Kodierung = null)
         {
             try
             {
-                System.IO.File.WriteAllText(Dateiname, Inhalt);
+                System.IO.File.WriteAllText(Dateiname, Inhalt, Kodierung ?? new UTF8Encoding(false));
                 return true;
             }
             catch {

@@ -24,7 +24,7 @@ namespace ElteVio
             , string strNachricht
             , bool bolImmerImVordergrund
             , bool bolAntwortGeben
-            , string Fehlermeldung)
+            , ref string Fehlermeldung)
         {
 
             Dateien Datei1 = new Dateien();
@@ -174,9 +174,13 @@ namespace ElteVio
 
             strInhalt = strInhalt + "</Document>" + Environment.NewLine;
 
+            // Both files are written in the encoding that XMLKopfzeile declares. TelvoLor reads the
+            // message file as UTF-7, which passes this single-byte text through unchanged.
+            System.Text.Encoding Kodierung = System.Text.Encoding.GetEncoding("iso-8859-15");
+
             // The order file is written first. If a later step fails it stays behind and blocks
             // every further order for six hours.
-            bool bolDaten = Datei3.TextDateiSchreiben(strDaten, strInhalt);
+            bool bolDaten = Datei3.TextDateiSchreiben(strDaten, strInhalt, Kodierung);
             if (bolDaten == false)
             {
                 Fehlermeldung = "Die Daten der Nachricht konnten nicht geschrieben werden.";
@@ -198,7 +202,7 @@ namespace ElteVio
                 }
             }
 
-            bool bolNachricht = Datei3.TextDateiSchreiben(strDatenNachrichtOhnePfad, strNachricht);
+            bool bolNachricht = Datei3.TextDateiSchreiben(strDatenNachrichtOhnePfad, strNachricht, Kodierung);
             if (bolNachricht == false)
             {
                 Fehlermeldung = "Die Datei mit der Nachricht konnte nicht geschrieben werden.";
