@@ -33,8 +33,7 @@ namespace TelvoLor.Tests
             using (var Ordner = new TestOrdner())
             using (var Server = new SmtpStandIn(Konto1))
             {
-                Ordner.Datei("Kontakt.ini", "[SMTP]\nServerName=localhost\nUserName=absender\nPassword=geheim1\n[Sender]\nName=Anna Absender\nEmail=absender@firma.example\nOrganization=Firma\nReplyTo=antwort@firma.example\n");
-                Ordner.Datei("SMTP.txt", "absender;geheim1");
+                Ordner.KontaktDateien();
                 Ordner.Datei("nachricht.txt", "Hallo [EMailAdresse]!");
                 Ordner.Datei("liste.txt", "Anhang-Inhalt");
                 Ordner.Datei("MailDat.txt", "EMailAdresse=eins@kunde.example\nEMailAdresse=zwei@kunde.example\nBetreff=Rundschreiben\nNachricht=nachricht.txt\nDateiname=liste.txt\nBCC=kopie@firma.example\n");

@@ -36,7 +36,7 @@ namespace TelvoLor.Tests
         /// </summary>
         public void TelvoLorAusfuehren()
         {
-            File.Copy(typeof(Form1).Assembly.Location, Path.Combine(Pfad, "TelvoLor.exe"));
+            TelvoLorKopieren();
             var Start = new ProcessStartInfo("mono", "TelvoLor.exe") { WorkingDirectory = Pfad, UseShellExecute = false };
             Start.EnvironmentVariables["XDG_DATA_HOME"] = Path.Combine(Pfad, "xdg");
             using (var Prozess = Process.Start(Start))
@@ -47,9 +47,22 @@ namespace TelvoLor.Tests
             }
         }
 
+        public void TelvoLorKopieren()
+        {
+            File.Copy(typeof(Form1).Assembly.Location, Path.Combine(Pfad, "TelvoLor.exe"));
+        }
+
+        /// <summary>Erste Einstellungen: Kontakt.ini und SMTP.txt für das Konto absender@firma.example.</summary>
+        public void KontaktDateien()
+        {
+            Datei("Kontakt.ini", "[SMTP]\nServerName=localhost\nUserName=absender\nPassword=geheim1\n[Sender]\nName=Anna Absender\nEmail=absender@firma.example\nOrganization=Firma\nReplyTo=antwort@firma.example\n");
+            Datei("SMTP.txt", "absender;geheim1");
+        }
+
         public string Protokoll()
         {
-            return File.ReadAllText(Path.Combine(Pfad, DateTime.Now.ToString("yy_MM_dd") + ".txt"));
+            string Datei = Path.Combine(Pfad, DateTime.Now.ToString("yy_MM_dd") + ".txt");
+            return File.Exists(Datei) ? File.ReadAllText(Datei) : "";
         }
 
         public void Dispose()
