@@ -160,13 +160,11 @@ namespace WelriVel
             if (intKapitelende > 0)
             {
                 Letzter = strGanzerText.Substring(intKapitelende);
-                // The length is one short of the next header, which drops the last character
-                // before it.
-                Mittelstueck = strGanzerText.Substring(intKapitel, (intKapitelende - intKapitel - 1));
+                Mittelstueck = strGanzerText.Substring(intKapitel, (intKapitelende - intKapitel));
             }
             else
             {
-                Mittelstueck = strGanzerText.Substring(intKapitel, (strGanzerText.Length - intKapitel - 1));
+                Mittelstueck = strGanzerText.Substring(intKapitel, (strGanzerText.Length - intKapitel));
             }
 
 
