@@ -293,7 +293,7 @@ namespace TelvoLor
             if (intKontrollLaenge == 0)
             {
                 EinstellungenUebernehmen();
-                strKontrolle = strSMTPServer + strBenutzername + strPasswort;
+                strKontrolle = txtSMTPServer.Text + txtBenutzername.Text + txtPasswort.Text;
                 intKontrollLaenge = strKontrolle.Length;
                 if (intKontrollLaenge == 0)
                 {
