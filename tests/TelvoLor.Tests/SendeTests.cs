@@ -1,5 +1,4 @@
 using System;
-using System.Text;
 using System.Windows.Forms;
 using Xunit;
 
@@ -8,24 +7,6 @@ namespace TelvoLor.Tests
     public class SendeTests
     {
         const string Konto1 = "absender@firma.example:geheim1";
-
-        static string Base64(string Text)
-        {
-            return Convert.ToBase64String(Encoding.UTF8.GetBytes(Text));
-        }
-
-        static T Steuerelement<T>(Form1 Fenster, string Name) where T : Control
-        {
-            return (T)Fenster.Controls.Find(Name, true)[0];
-        }
-
-        static void Konto1Einstellen()
-        {
-            Properties.Settings.Default.SMTPServer = "localhost";
-            Properties.Settings.Default.Benutzername = "absender";
-            Properties.Settings.Default.Passwort = Base64("geheim1");
-            Properties.Settings.Default.MeineEMail = "absender@firma.example";
-        }
 
         [Fact]
         public void Sendelauf_als_eigenes_Programm_schickt_jeder_Adresse_eine_Mail_und_endet()
@@ -49,7 +30,7 @@ namespace TelvoLor.Tests
                     Assert.Contains("Reply-To: antwort@firma.example\n", Mail);
                     Assert.Contains("Subject: Rundschreiben\n", Mail);
                     Assert.Contains("Hallo " + Adresse + "!", Mail);
-                    Assert.Contains("filename=liste.txt\n\n" + Base64("Anhang-Inhalt"), Mail);
+                    Assert.Contains("filename=liste.txt\n\n" + FensterHilfe.Base64("Anhang-Inhalt"), Mail);
                 }
             }
         }
@@ -60,9 +41,9 @@ namespace TelvoLor.Tests
             using (var Ordner = new TestOrdner())
             using (var Server = new SmtpStandIn(Konto1, "absender@gmx.example:geheim2"))
             {
-                Konto1Einstellen();
+                FensterHilfe.Konto1Einstellen();
                 Properties.Settings.Default.SMTPServer2 = "mail.gmx.example";
-                Properties.Settings.Default.Passwort2 = Base64("geheim2");
+                Properties.Settings.Default.Passwort2 = FensterHilfe.Base64("geheim2");
                 Properties.Settings.Default.MeineEMail2 = "absender@gmx.example";
                 Ordner.Datei("nachricht.txt", "Hallo");
                 Ordner.Datei("MailDat.txt", "EMailAdresse=kunde@gmx.example\nEMailAdresse=kunde@firma.example\nNachricht=nachricht.txt\nNichtSofortSenden=ja\n");
@@ -88,11 +69,10 @@ namespace TelvoLor.Tests
                     + "<WeitereInformationen Betreff=\"Frage\" Nachricht=\"MailNachricht.txt\" AntwortGeben=\"ja\"/></Document>");
                 using (var Fenster = new Form1())
                 {
-                    typeof(Form1).GetMethod("cmdSenden_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                        .Invoke(Fenster, new object[] { null, EventArgs.Empty });
+                    Fenster.Ausloesen("cmdSenden_Click", EventArgs.Empty);
 
                     Assert.Equal(System.Drawing.Color.IndianRed, Fenster.BackColor);
-                    Assert.True(Steuerelement<TextBox>(Fenster, "txtBetreff").Enabled);
+                    Assert.True(Fenster.Element<TextBox>("txtBetreff").Enabled);
                 }
             }
         }
@@ -105,9 +85,9 @@ namespace TelvoLor.Tests
             {
                 Fenster.EineMailSendenTimer_Tick(null, EventArgs.Empty);
 
-                Assert.Equal(System.Drawing.Color.IndianRed, Steuerelement<TextBox>(Fenster, "txtBenutzername").BackColor);
-                Assert.Equal(System.Drawing.Color.IndianRed, Steuerelement<TextBox>(Fenster, "txtPasswort").BackColor);
-                Assert.Single(Steuerelement<ListBox>(Fenster, "lstEmpfaenger").Items);
+                Assert.Equal(System.Drawing.Color.IndianRed, Fenster.Element<TextBox>("txtBenutzername").BackColor);
+                Assert.Equal(System.Drawing.Color.IndianRed, Fenster.Element<TextBox>("txtPasswort").BackColor);
+                Assert.Single(Fenster.Element<ListBox>("lstEmpfaenger").Items);
             }
         }
 
@@ -117,15 +97,15 @@ namespace TelvoLor.Tests
             using (var Ordner = new TestOrdner())
             using (var Server = new SmtpStandIn(Konto1))
             {
-                Konto1Einstellen();
+                FensterHilfe.Konto1Einstellen();
                 Ordner.Datei("nachricht.txt", "Hallo");
                 Ordner.Datei("MailDat.txt", "EMailAdresse=eins@kunde.example\nNachricht=nachricht.txt\nDateiname=fehlt.pdf\nImmerImVordergrund=ja\n");
                 using (var Fenster = new Form1())
                 {
                     Fenster.EineMailSendenTimer_Tick(null, EventArgs.Empty);
 
-                    Assert.Equal(System.Drawing.Color.IndianRed, Steuerelement<ListBox>(Fenster, "lstAnhang").BackColor);
-                    Assert.False(Steuerelement<Button>(Fenster, "cmdSenden").Enabled);
+                    Assert.Equal(System.Drawing.Color.IndianRed, Fenster.Element<ListBox>("lstAnhang").BackColor);
+                    Assert.False(Fenster.Element<Button>("cmdSenden").Enabled);
                     Assert.False(Fenster.IsDisposed);
                 }
                 Assert.DoesNotContain("fehlt.pdf", Server.Mail("eins@kunde.example"));
