@@ -121,9 +121,9 @@ namespace AldaDor
 
             WiederholerCounter = 0;
             fehlerCounter = 0;
-            // At most 10 attempts, one second apart. Each failure is logged under Kennung with the
-            // full exception text.
-            while (WiederholerCounter < 10)
+            // At most AnzahlFehlversuche attempts, one second apart. Each failure is logged under
+            // Kennung with the full exception text.
+            while (WiederholerCounter < AnzahlFehlversuche)
             {
                 try
                 {
@@ -188,7 +188,7 @@ namespace AldaDor
 
             try
             {
-                StreamReader objReader = new StreamReader(Dateiname, System.Text.Encoding.UTF7);
+                StreamReader objReader = new StreamReader(Dateiname, System.Text.Encoding.UTF8);
                 interneFunktionIstOK = objReader.ReadToEnd();
                 objReader.Close();
             }
@@ -199,7 +199,7 @@ namespace AldaDor
             return interneFunktionIstOK;
         }
 
-        public bool ReadFileTime(string Dateiname, DateTime Erstellt, DateTime LetzterZugriff, DateTime LetztesSchreiben)
+        public bool ReadFileTime(string Dateiname, ref DateTime Erstellt, ref DateTime LetzterZugriff, ref DateTime LetztesSchreiben)
         {
             if (!File.Exists(Dateiname))
             {

@@ -1,5 +1,6 @@
 extern alias AldaDorTeil1;
 
+using System;
 using System.IO;
 using Xunit;
 using Teil1 = AldaDorTeil1::AldaDor;
@@ -26,8 +27,11 @@ namespace TelvoLor.Tests
         {
             using (var Ordner = new TestOrdner())
             {
-                Assert.True(Dateien.TextDateiSchreiben("a.txt", "Zeile 1\nZeile 2"));
-                Assert.Equal("Zeile 1\nZeile 2", Dateien.TextDateiEinlesen("a.txt"));
+                Assert.True(Dateien.TextDateiSchreiben("a.txt", "Zeile 1\nGrüße, Tel. +49 30 1234"));
+                Assert.Equal("Zeile 1\nGrüße, Tel. +49 30 1234", Dateien.TextDateiEinlesen("a.txt"));
+                DateTime Erstellt = default(DateTime), Zugriff = default(DateTime), Schreiben = default(DateTime);
+                Assert.True(Dateien.ReadFileTime("a.txt", ref Erstellt, ref Zugriff, ref Schreiben));
+                Assert.Equal(File.GetLastWriteTime("a.txt"), Schreiben);
                 Assert.True(Dateien.TextDateiAnlegen("a.txt"));
                 Assert.Equal("", Dateien.TextDateiEinlesen("a.txt"));
 
