@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Windows.Forms;
 using Xunit;
 
@@ -15,12 +16,13 @@ namespace TelvoLor.Tests
             using (var Server = new SmtpStandIn(Konto1))
             {
                 Ordner.KontaktDateien();
-                Ordner.Datei("nachricht.txt", "Hallo [EMailAdresse]!");
+                Ordner.Datei("nachricht.txt", "Hallo [EMailAdresse]! Tel. +49 30 1234");
                 Ordner.Datei("liste.txt", "Anhang-Inhalt");
-                Ordner.Datei("MailDat.txt", "EMailAdresse=eins@kunde.example\nEMailAdresse=zwei@kunde.example\nBetreff=Rundschreiben\nNachricht=nachricht.txt\nDateiname=liste.txt\nBCC=kopie@firma.example\n");
+                Ordner.Datei("MailDat.txt", "EMailAdresse=eins@kunde.example\nEMailAdresse=zwei@kunde.example\nBetreff=Rundschreiben +10%\nNachricht=nachricht.txt\nDateiname=liste.txt\nBCC=kopie@firma.example\n");
 
                 Ordner.TelvoLorAusfuehren();
 
+                Assert.False(File.Exists(Path.Combine(Ordner.Pfad, "MailDat.txt")));
                 Assert.Equal(2, Server.Mails().Length);
                 foreach (string Adresse in new[] { "eins@kunde.example", "zwei@kunde.example" })
                 {
@@ -28,8 +30,8 @@ namespace TelvoLor.Tests
                     Assert.Contains("X-Login: absender@firma.example\n", Mail);
                     Assert.Contains("X-RcptTo: " + Adresse + ", kopie@firma.example\n", Mail);
                     Assert.Contains("Reply-To: antwort@firma.example\n", Mail);
-                    Assert.Contains("Subject: Rundschreiben\n", Mail);
-                    Assert.Contains("Hallo " + Adresse + "!", Mail);
+                    Assert.Contains("Subject: Rundschreiben +10%\n", Mail);
+                    Assert.Contains("Hallo " + Adresse + "! Tel. +49 30 1234", Mail);
                     Assert.Contains("filename=liste.txt\n\n" + FensterHilfe.Base64("Anhang-Inhalt"), Mail);
                 }
             }
@@ -56,6 +58,25 @@ namespace TelvoLor.Tests
 
                 Assert.Contains("X-Login: absender@gmx.example\n", Server.Mail("kunde@gmx.example"));
                 Assert.Contains("X-Login: absender@firma.example\n", Server.Mail("kunde@firma.example"));
+            }
+        }
+
+        [Fact]
+        public void AntwortGeben_schreibt_nach_dem_Lauf_den_Betreff()
+        {
+            using (var Ordner = new TestOrdner())
+            using (var Server = new SmtpStandIn(Konto1))
+            {
+                Ordner.KontaktDateien();
+                Ordner.Datei("MailNachricht.txt", "Hallo");
+                Ordner.Datei("MailDat.xml", "<Document><Empfaenger EMailAdresse=\"eins@kunde.example\"/>"
+                    + "<WeitereInformationen Betreff=\"Frage\" Nachricht=\"MailNachricht.txt\" AntwortGeben=\"ja\"/></Document>");
+
+                Ordner.TelvoLorAusfuehren();
+
+                Assert.Single(Server.Mails());
+                Assert.Equal("Frage" + Environment.NewLine, File.ReadAllText(Path.Combine(Ordner.Pfad, "ValroroMailGesendet.txt")));
+                Assert.False(File.Exists(Path.Combine(Ordner.Pfad, "MailDat.xml")));
             }
         }
 

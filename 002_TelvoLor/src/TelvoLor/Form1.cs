@@ -369,7 +369,7 @@ namespace TelvoLor
                 // the field "Betreff" with the content "A=B". Lines without '=' are skipped. Field
                 // names and "ja" are compared case-sensitively. Repeated scalar fields keep the
                 // last value, while EMailAdresse and Dateiname lines are appended.
-                foreach (var Zeile in File.ReadLines("MailDat.txt", Encoding.UTF7))
+                foreach (var Zeile in File.ReadLines("MailDat.txt", Encoding.GetEncoding("iso-8859-15")))
                 {
                     int gleichStelle = Zeile.IndexOf("=");
                     if (gleichStelle < 0) { continue; }
@@ -387,7 +387,7 @@ namespace TelvoLor
                         // The Nachricht value is a file path. The body is that file's content, not
                         // the value itself.
                         string Dateipfad = Inhalt;
-                        StreamReader stream = new StreamReader(Dateipfad, Encoding.UTF7);
+                        StreamReader stream = new StreamReader(Dateipfad, Encoding.GetEncoding("iso-8859-15"));
                         string Nachricht = stream.ReadToEnd();
                         stream.Close();
                         txtMessage.Text = Nachricht;
@@ -528,7 +528,7 @@ namespace TelvoLor
 
                                 // The Nachricht attribute is required. StreamReader throws on a
                                 // null or missing path.
-                                StreamReader stream = new StreamReader(Nachrichtsdatei, System.Text.Encoding.UTF7);
+                                StreamReader stream = new StreamReader(Nachrichtsdatei, System.Text.Encoding.GetEncoding("iso-8859-15"));
                                 string Nachricht = stream.ReadToEnd();
                                 stream.Close();
                                 txtMessage.Text = Nachricht;
@@ -881,7 +881,7 @@ namespace TelvoLor
                     MessageBox.Show("Mindestens ein Anhang scheint nicht mehr zu existieren und konnte nicht versendet werden.");
                     return;
                 }
-
+                AntwortDateiSchreiben(this.txtBetreff.Text);
 
                 this.BackColor = Color.Green;
                 Refresh();
@@ -897,6 +897,15 @@ namespace TelvoLor
                     if (bol == false)
                     {
                         MessageBox.Show("Der Auftrag konnte nicht gelöscht werden!");
+                    }
+                }
+                string strPass2 = "MailDat.txt";
+                if (File.Exists(strPass2) == true)
+                {
+                    var datname = new AldaDor.Dateien();
+                    if (datname.DateiLoeschen(strPass2) == false)
+                    {
+                        MessageBox.Show(strPass2 + " konnte nicht gelöscht werden!");
                     }
                 }
                 AnwendungBeenden();
@@ -1154,6 +1163,8 @@ namespace TelvoLor
                 
                 MessageBox.Show(Fehlermeldung);
             }
+            mail.Dispose();
+            smtp.Dispose();
             Cursor = Cursors.Default;
 
         }
