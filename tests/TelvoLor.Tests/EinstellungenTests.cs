@@ -13,15 +13,17 @@ namespace TelvoLor.Tests
             using (var Ordner = new TestOrdner())
             {
                 Ordner.KontaktDateien();
+                Ordner.Datei("SMTP.txt", "absender;geheim+1");
                 using (var Fenster = new Form1())
                 {
                     Assert.Equal("localhost", Fenster.Element<TextBox>("txtSMTPServer").Text);
-                    Assert.Equal("geheim1", Fenster.Element<TextBox>("txtPasswort").Text);
+                    Assert.Equal("geheim+1", Fenster.Element<TextBox>("txtPasswort").Text);
+                    Assert.Equal("Anna Müller", Fenster.Element<TextBox>("txtMeinName").Text);
                     Assert.Equal("antwort@firma.example", Fenster.Element<TextBox>("txtReplyTo").Text);
                 }
                 Properties.Settings.Default.Reload();
                 Assert.Equal("absender", Properties.Settings.Default.Benutzername);
-                Assert.Equal(FensterHilfe.Base64("geheim1"), Properties.Settings.Default.Passwort);
+                Assert.Equal(FensterHilfe.Base64("geheim+1"), Properties.Settings.Default.Passwort);
                 Assert.Equal("absender@firma.example", Properties.Settings.Default.MeineEMail);
                 Assert.False(File.Exists("SMTP.txt"));
                 Assert.DoesNotContain("Einstellungen sind nicht vollständig!", Ordner.Protokoll());

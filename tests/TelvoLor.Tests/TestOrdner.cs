@@ -55,7 +55,7 @@ namespace TelvoLor.Tests
         /// <summary>Erste Einstellungen: Kontakt.ini und SMTP.txt für das Konto absender@firma.example.</summary>
         public void KontaktDateien()
         {
-            Datei("Kontakt.ini", "[SMTP]\nServerName=localhost\nUserName=absender\nPassword=geheim1\n[Sender]\nName=Anna Absender\nEmail=absender@firma.example\nOrganization=Firma\nReplyTo=antwort@firma.example\n");
+            Datei("Kontakt.ini", "[SMTP]\nServerName=localhost\nUserName=absender\nPassword=geheim1\n[Sender]\nName=Anna Müller\nEmail=absender@firma.example\nOrganization=Firma\nReplyTo=antwort@firma.example\n");
             Datei("SMTP.txt", "absender;geheim1");
         }
 

@@ -11,7 +11,7 @@ namespace TelvoLor.Tests
         static bool Uebergeben(string[] Adressen, ref string Fehlermeldung)
         {
             return new ElteVio.EMailsVersenden().AnValroroMailUebergeben(Adressen, Adressen.Length, new string[0], 0,
-                "Grüße", "Schöne Grüße an [EMailAdresse]: ä, ö, ü und ß", true, true, ref Fehlermeldung);
+                "Grüße & Dank", "Schöne Grüße an [EMailAdresse]: ä, ö, ü und ß, Tel. +49 30 1234", true, true, ref Fehlermeldung);
         }
 
         [Fact]
@@ -30,10 +30,10 @@ namespace TelvoLor.Tests
                 Assert.Contains("Anwendung wird beendet", Ordner.Protokoll());
                 Assert.False(File.Exists("MailDat.xml"));
                 Assert.False(File.Exists("MailNachricht.txt"));
-                Assert.Equal("Grüße" + Environment.NewLine, File.ReadAllText("ValroroMailGesendet.txt"));
+                Assert.Equal("Grüße & Dank" + Environment.NewLine, File.ReadAllText("ValroroMailGesendet.txt"));
                 string Mail = Server.Mail("eins@kunde.example");
                 string Text = Encoding.UTF8.GetString(Convert.FromBase64String(Mail.Substring(Mail.IndexOf("\n\n") + 2)));
-                Assert.Equal("Schöne Grüße an eins@kunde.example: ä, ö, ü und ß", Text);
+                Assert.Equal("Schöne Grüße an eins@kunde.example: ä, ö, ü und ß, Tel. +49 30 1234", Text);
             }
         }
 
@@ -50,6 +50,10 @@ namespace TelvoLor.Tests
                 Assert.False(Uebergeben(new string[0], ref Fehlermeldung));
                 Assert.Equal("Keine Empfänger-Adressen vorhanden.", Fehlermeldung);
                 Assert.False(File.Exists("MailDat.xml"));
+
+                DateTime Erstellt = default(DateTime), Zugriff = default(DateTime), Schreiben = default(DateTime);
+                Assert.True(new AldaDor.Dateien().ReadFileTime(Ordner.Datei("MailDat.xml", ""), ref Erstellt, ref Zugriff, ref Schreiben));
+                Assert.Equal(File.GetLastWriteTime("MailDat.xml"), Schreiben);
             }
         }
     }

@@ -30,19 +30,20 @@ namespace TelvoLor.Tests
             using (var Ordner = new TestOrdner())
             {
                 string Neu = Path.Combine(Ordner.Pfad, "neu.ini");
-                Ini.INISpeichern(Neu, "SMTP", "ServerName", "localhost");
+                Ini.INISpeichern(Neu, "SMTP", "Password", "Grüße+1");
                 Ini.INISpeichern(Neu, "SMTP", "UserName", "absender");
                 Assert.StartsWith(";Diese Datei wurde am ", File.ReadAllText(Neu));
-                Assert.Equal("localhost", Ini.INIStringHolen(Neu, "SMTP", "ServerName"));
+                Assert.Equal("Grüße+1", Ini.INIStringHolen(Neu, "SMTP", "Password"));
                 Assert.Equal("absender", Ini.INIStringHolen(Neu, "SMTP", "UserName"));
 
                 string Rest = "[A]" + NL + "x=1" + NL;
-                string Datei = Ordner.Datei("a.ini", Rest + "[B]" + NL + "k=alt" + NL + "m=2" + NL + "[C]" + NL + "k=3" + NL);
+                string Datei = Ordner.Datei("a.ini", Rest + "[B]" + NL + "k=alt" + NL + NL + "Xk=alt" + NL + "m=2" + NL + "[C]" + NL + "Xk=3" + NL);
                 Ini.INISpeichern(Datei, "B", "k", "neu");
-                Assert.Equal(Rest + "[B]" + NL + "k=neu" + NL + "m=2" + NL + "[C]" + NL + "k=3" + NL, File.ReadAllText(Datei));
+                Assert.Equal(Rest + "[B]" + NL + "k=neu" + NL + NL + "Xk=alt" + NL + "m=2" + NL + "[C]" + NL + "Xk=3" + NL, File.ReadAllText(Datei));
+                Ini.INISpeichern(Datei, "C", "k", "3");
 
                 Ini.INISpeichern(Datei, "D", "z", "4");
-                Assert.EndsWith("[C]" + NL + "k=3" + NL + "[D]" + NL + "z=4" + NL, File.ReadAllText(Datei));
+                Assert.EndsWith("[C]" + NL + "Xk=3" + NL + "k=3" + NL + "[D]" + NL + "z=4" + NL, File.ReadAllText(Datei));
             }
         }
 

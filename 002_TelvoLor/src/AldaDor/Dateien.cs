@@ -21,8 +21,7 @@ namespace AldaDor
     {
         /// <summary>
         /// Any copy failure returns false instead of throwing. When overwriting is requested, an
-        /// existing target is deleted first. If that delete fails, File.Copy then fails on the
-        /// existing file and false comes back.
+        /// existing target is deleted first. If that delete fails or throws, false comes back.
         /// </summary>
         public bool DateiKopieren(
            string strQuelle,
@@ -38,19 +37,19 @@ namespace AldaDor
             Protokolle Prot = new Protokolle();
             Prot.ProtokollEintragSchreiben("", "DateiKopieren von " + strQuelle + " zu " + strZiel + " beginnt.");
 
-            if (bolWennVorhandenUeberschreiben == true)
-            {
-                bool bolVorhanden;
-                bool bolLoeschenOK;
-                bolVorhanden = System.IO.File.Exists(strZiel);
-                if (bolVorhanden == true)
-                {
-                    bolLoeschenOK = this.DateiLoeschen(strZiel);
-                }
-            }
-            
             try
             {
+                if (bolWennVorhandenUeberschreiben == true)
+                {
+                    bool bolVorhanden;
+                    bool bolLoeschenOK;
+                    bolVorhanden = System.IO.File.Exists(strZiel);
+                    if (bolVorhanden == true)
+                    {
+                        bolLoeschenOK = this.DateiLoeschen(strZiel);
+                    }
+                }
+
                 System.IO.File.Copy(strQuelle, strZiel);
                 bolErg = true;
             }
@@ -291,12 +290,12 @@ namespace AldaDor
             strErg = "";
 
             System.IO.StreamReader objReader =
- new System.IO.StreamReader(Dateiname, System.Text.Encoding.UTF7);
+ new System.IO.StreamReader(Dateiname, System.Text.Encoding.UTF8);
             strErg = objReader.ReadToEnd();
             objReader.Close();
             return strErg;
         }
-        public bool ReadFileTime(string Dateiname, DateTime Erstellt, DateTime LetzterZugriff, DateTime LetztesSchreiben)
+        public bool ReadFileTime(string Dateiname, ref DateTime Erstellt, ref DateTime LetzterZugriff, ref DateTime LetztesSchreiben)
         {
 
             bool bolErg = System.IO.File.Exists(Dateiname);

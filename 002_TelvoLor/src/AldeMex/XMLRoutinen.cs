@@ -59,7 +59,7 @@ namespace AldeMex
 
             if (bolOhneAbschlussKlammer)
             {
-                intText = strGanzerText.IndexOf("</" + strEndeTag, intAnfang + 1);
+                intText = strGanzerText.IndexOf("</" + strTagName, intAnfang + 1);
             }
             else
             {

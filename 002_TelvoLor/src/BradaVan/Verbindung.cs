@@ -9,11 +9,13 @@ namespace BradaVan
         public bool InternetVerbindungOK() {
             try
             {
-                System.Net.NetworkInformation.Ping myPing = new System.Net.NetworkInformation.Ping();
-                string host = "google.com";
-                int timeout = 500;
-                System.Net.NetworkInformation.PingReply reply = myPing.Send(host, timeout);
-                return (reply.Status == System.Net.NetworkInformation.IPStatus.Success);
+                using (System.Net.NetworkInformation.Ping myPing = new System.Net.NetworkInformation.Ping())
+                {
+                    string host = "google.com";
+                    int timeout = 500;
+                    System.Net.NetworkInformation.PingReply reply = myPing.Send(host, timeout);
+                    return (reply.Status == System.Net.NetworkInformation.IPStatus.Success);
+                }
             }
             catch
             {

@@ -81,7 +81,7 @@ namespace ElteVio
             if (exists)
             { //Ja
 
-                bool bolErg = Datei1.ReadFileTime(strDaten, dtmErstellt, dtmLetzter, dtmSchreib);
+                bool bolErg = Datei1.ReadFileTime(strDaten, ref dtmErstellt, ref dtmLetzter, ref dtmSchreib);
                 if (bolErg == false)
                 {
                     Fehlermeldung = "Problem mit einer alten Datei.";
@@ -144,14 +144,14 @@ namespace ElteVio
                 }
                 else
                 {
-                    strInhalt = strInhalt + "        <Empfaenger EMailAdresse=\"" + strAdressen[iii] + "\"/>" + Environment.NewLine;
+                    strInhalt = strInhalt + "        <Empfaenger EMailAdresse=\"" + System.Security.SecurityElement.Escape(strAdressen[iii]) + "\"/>" + Environment.NewLine;
                 }
             }
             strInhalt = strInhalt + "    </AlleEmpfaenger>" + Environment.NewLine;
 
             // Die weiteren Informationen
             strInhalt = strInhalt + "    <WeitereInformationen " +
-                                        "Betreff=\"" + strBetreff + "\" " +
+                                        "Betreff=\"" + System.Security.SecurityElement.Escape(strBetreff) + "\" " +
                                         "Nachricht=\"" + strDatenNachrichtOhnePfad + "\" " +
                                         "ImmerImVordergrund=\"" + bolImmerVorne + "\" " +
                                         "AntwortGeben=\"" + bolAntwort + "\"" +
@@ -165,7 +165,7 @@ namespace ElteVio
                 strInhalt = strInhalt + "    <AlleAnhaenge>" + Environment.NewLine;
                 for (int iii = 0; iii <= intAnhaenge - 1; iii++)
                 {
-                    strInhalt = strInhalt + "        <Datei Dateiname=\"" + strAnhaenge[iii] + "\"/>" + Environment.NewLine;
+                    strInhalt = strInhalt + "        <Datei Dateiname=\"" + System.Security.SecurityElement.Escape(strAnhaenge[iii]) + "\"/>" + Environment.NewLine;
                 }
 
                 strInhalt = strInhalt + "    </AlleAnhaenge>" + Environment.NewLine;
@@ -174,8 +174,8 @@ namespace ElteVio
 
             strInhalt = strInhalt + "</Document>" + Environment.NewLine;
 
-            // Both files are written in the encoding that XMLKopfzeile declares. TelvoLor reads the
-            // message file as UTF-7, which passes this single-byte text through unchanged.
+            // Both files are written in the encoding that XMLKopfzeile declares, and TelvoLor reads
+            // the message file in the same encoding.
             System.Text.Encoding Kodierung = System.Text.Encoding.GetEncoding("iso-8859-15");
 
             // The order file is written first. If a later step fails it stays behind and blocks

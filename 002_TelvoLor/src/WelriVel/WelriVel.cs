@@ -49,9 +49,8 @@ namespace WelriVel
             }
 
             bool bolSection = false; 
-            // The file is decoded as UTF-7, and writers must produce text that reads back the same
-            // way.
-            foreach (string line in File.ReadLines(Dateiname, System.Text.Encoding.UTF7))
+            // The file is decoded as UTF-8, the encoding that INISpeichern writes.
+            foreach (string line in File.ReadLines(Dateiname, System.Text.Encoding.UTF8))
             {
                 if (bolSection)
                 {
@@ -170,10 +169,10 @@ namespace WelriVel
 
             // Prüfung 2: Zeile in der INI da? Wenn ja Int der Stelle merken, wenn nein hinzufügen.
             // Mittelstück auf die einzelnen Zeilen verteilen:
-            int intZeile = Mittelstueck.IndexOf(Zeile + "=", 0);
+            int intZeile = Mittelstueck.IndexOf(System.Environment.NewLine + Zeile + "=", 0);
 
-            // The section text starts with its header, so a real key line is never at index 0. A
-            // plain substring match also counts, for example "XLeft=" when looking for "Left=".
+            // The section text starts with its header, so a real key line is never at index 0. The
+            // key must start a line, so "XLeft=" does not count when looking for "Left=".
             if (intZeile > 0)
             {
                 bool bolAenderungGemacht = false;
@@ -181,17 +180,18 @@ namespace WelriVel
                 int intUmbruch = 0;
                 int intZaehler = 0;
                 string strZeilen = "";
-                // Slot 0 stays unused, so at most 99 lines fit.
-                string[] strZeile2 = new string[100];
+                // Slot 0 stays unused. Every line takes at least one character, so the section's
+                // length gives enough slots.
+                string[] strZeile2 = new string[Mittelstueck.Length + 1];
                 do
                 {
                     intZaehler = intZaehler + 1;
                     intUmbruch = Mittelstueck.IndexOf(System.Environment.NewLine);
                     int intUmbruchsLaenge = System.Environment.NewLine.Length;
-                    if (intUmbruch > 0)
+                    if (intUmbruch >= 0)
                     {
                         strZeilen = Mittelstueck.Substring(0, intUmbruch + intUmbruchsLaenge);
-                        Mittelstueck = Mittelstueck.Replace(strZeilen, "");
+                        Mittelstueck = Mittelstueck.Substring(strZeilen.Length);
                         strZeilen = strZeilen.Replace(System.Environment.NewLine, ""); //Weg damit, wird neu angefügt
                         strZeile2[intZaehler] = strZeilen;
 
