@@ -3,8 +3,8 @@ namespace ElteVio
     class Eingabezeilen
     {
         /// <summary>
-        /// Accepts only the digits 0 to 9 and Backspace (8). Every other key returns false,
-        /// including '.', ',' and '-'.
+        /// Accepts the digits 0 to 9 and Backspace (8), ',' and '.' if DezimalErlaubt
+        /// and '-' if NegativErlaubt. Every other key returns false.
         /// </summary>
         public static bool Check_NumericKey(
            System.Windows.Forms.KeyPressEventArgs e
@@ -20,6 +20,15 @@ namespace ElteVio
             else
             {
                 if (e.KeyChar == 8)
+                {
+                    return true;
+                }
+                //  Dezimaltrennzeichen und Minus nur wenn erlaubt
+                if (DezimalErlaubt && (e.KeyChar == ',' || e.KeyChar == '.'))
+                {
+                    return true;
+                }
+                if (NegativErlaubt && e.KeyChar == '-')
                 {
                     return true;
                 }
