@@ -7,7 +7,7 @@ using Teil1 = AldaDorTeil1::AldaDor;
 
 namespace TelvoLor.Tests
 {
-    /// <summary>Die Hilfsbibliothek des ersten Teils (001_AldaDor).</summary>
+    /// <summary>Die Hilfsbibliothek des ersten Teils (AldaDor).</summary>
     public class AldaDorTeil1Tests
     {
         readonly Teil1.Dateien Dateien = new Teil1.Dateien();
