@@ -80,11 +80,9 @@ namespace AldaDor
             }
             else
             {
-                var CountryRootDirectory = new DirectoryInfo(Ordner);
-                var AnzahlDateienImCountryRootDirectory = CountryRootDirectory.GetFiles().Length;
-
-                var Dateien = Directory.EnumerateFiles(Ordner, "*.PDF");
-                return AnzahlDateienImCountryRootDirectory;
+                var Verzeichnis = new DirectoryInfo(Ordner);
+                var AnzahlDateien = Verzeichnis.GetFiles().Length;
+                return AnzahlDateien;
             }
         }
 
@@ -135,8 +133,7 @@ namespace AldaDor
                 }
                 catch (Exception exc)
                 {
-                    var line = exc.ToString();
-                    CProtokoll.ProtokollEintragSchreiben(Kennung, line);
+                    CProtokoll.ProtokollEintragSchreiben(Kennung, exc.ToString());
                     fehlerCounter++;
                     System.Threading.Thread.Sleep(1000);
                     WiederholerCounter++;
@@ -178,7 +175,7 @@ namespace AldaDor
 
         public string TextDateiEinlesen(string Dateiname)
         {
-            string interneFunktionIstOK = "";
+            string DateiInhalt = "";
 
             // A missing file gives the same empty result as an empty file.
             if (System.IO.File.Exists(Dateiname) == false)
@@ -189,14 +186,14 @@ namespace AldaDor
             try
             {
                 StreamReader objReader = new StreamReader(Dateiname, System.Text.Encoding.UTF8);
-                interneFunktionIstOK = objReader.ReadToEnd();
+                DateiInhalt = objReader.ReadToEnd();
                 objReader.Close();
             }
             finally
             {
 
             }
-            return interneFunktionIstOK;
+            return DateiInhalt;
         }
 
         public bool ReadFileTime(string Dateiname, ref DateTime Erstellt, ref DateTime LetzterZugriff, ref DateTime LetztesSchreiben)

@@ -14,14 +14,14 @@ namespace AldaDor
         public bool ProtokollEintragSchreiben(string Kennung, string Protokolltext, short Leerzeichen = 0, short AnzahlFehlversuche = 10)
         {
             bool interneFunktionIstOK = false;
-            int intCounterKeyState;
+            int intFertig;
             int intErrorHandlerCounter = 0;
             var provider = new CultureInfo("de-DE");
             string stringSpace;
             DateTime DatumZeitStempel;
             string DateinameMitPfad;
 
-            intCounterKeyState = 0;
+            intFertig = 0;
             if (Leerzeichen == 0)
             {
                 stringSpace = "";
@@ -38,14 +38,14 @@ namespace AldaDor
             // The name is a two-digit year, month and day joined by underscores, relative to the
             // current working directory, so each day gets its own file.
             DateinameMitPfad = DatumZeitStempel.ToString("yy_MM_dd", provider) + ".txt";
-            while (intCounterKeyState < 1)
+            while (intFertig < 1)
             {
                 try
                 {
                     using (StreamWriter w = File.AppendText(DateinameMitPfad))
                     {
                         w.WriteLine(Kennung + " " + DatumZeitStempel.ToString("HH:mm:ss") + "  " + stringSpace + Protokolltext);
-                        intCounterKeyState = 1;
+                        intFertig = 1;
                         interneFunktionIstOK = true;
                     }
                 }
@@ -56,7 +56,7 @@ namespace AldaDor
                     intErrorHandlerCounter += 1;
                     if (!(intErrorHandlerCounter < AnzahlFehlversuche))
                     {
-                        intCounterKeyState = 1;
+                        intFertig = 1;
                     }
                     Thread.Sleep(500);
                 }
