@@ -99,7 +99,7 @@ namespace AldaDor
                     System.IO.File.Delete(Dateiname);
                     return true;
                 }
-                catch (System.IO.IOException e)
+                catch (System.IO.IOException)
                 {
                     return false;
                 }
