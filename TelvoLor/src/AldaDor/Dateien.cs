@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Text;
 using System.IO;
 using System.Diagnostics;
@@ -42,11 +41,10 @@ namespace AldaDor
                 if (bolWennVorhandenUeberschreiben == true)
                 {
                     bool bolVorhanden;
-                    bool bolLoeschenOK;
                     bolVorhanden = System.IO.File.Exists(strZiel);
                     if (bolVorhanden == true)
                     {
-                        bolLoeschenOK = this.DateiLoeschen(strZiel);
+                        this.DateiLoeschen(strZiel);
                     }
                 }
 
@@ -125,9 +123,6 @@ namespace AldaDor
             // Get the number of files
             int NumberOfFiles = Verzeichnis.GetFiles().Length;
 
-            // Count the files by extension using the EnumerateFiles method
-            IEnumerable<string> testFiles = System.IO.Directory.EnumerateFiles(Ordner, "*.PDF");
-
             return NumberOfFiles;
         }
         /// <summary>
@@ -151,9 +146,8 @@ namespace AldaDor
 
                     return false;
                 }
-                catch (System.IO.IOException ex)
+                catch (System.IO.IOException)
                 {
-                    string AusgabeFehlerbeziehungLoeschen = ex.Message;
                     return false;
                 }
             }
@@ -189,9 +183,7 @@ namespace AldaDor
         public bool DateiVerschieben(string Kennung, string Quelle, string Ziel, short AnzahlFehlversuche = 10)
         {
             Protokolle Prot = new Protokolle();
-            DateiTyp Datei = new DateiTyp();
-
-            Datei = DateiExistiert(Ziel);
+            DateiTyp Datei = DateiExistiert(Ziel);
 
             if (Datei.Existiert == true)
             {
@@ -209,8 +201,7 @@ namespace AldaDor
                 }
                 catch (System.Exception ex)
                 {
-                    string hilf = ex.ToString();
-                    Prot.ProtokollEintragSchreiben(Kennung, hilf, 0, 10);
+                    Prot.ProtokollEintragSchreiben(Kennung, ex.ToString(), 0, 10);
                     if (ii == AnzahlFehlversuche - 1)
                     {
                         return false;

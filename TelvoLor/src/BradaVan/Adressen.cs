@@ -1,5 +1,3 @@
-using System;
-
 namespace BradaVan
 {
     class Adressen
@@ -39,8 +37,7 @@ namespace BradaVan
             {
                 // The search starts two places after the '@' index, so at least one character must
                 // sit between '@' and the dot. If no dot is found the result is -1, which fails.
-                int Neu = Convert.ToInt32(lngPosAt);
-                lngpunkt = EMailAdresse.IndexOf(".", Neu + 1);
+                lngpunkt = EMailAdresse.IndexOf(".", lngPosAt + 1);
                 if (lngpunkt < lngPosAt)
                 {
                     return false;

@@ -30,8 +30,8 @@ namespace ElteVio
             Dateien Datei1 = new Dateien();
             Dateien Datei2 = new Dateien();
             Dateien Datei3 = new Dateien();
-            string bolAntwort = "";
-            string bolImmerVorne = "";
+            string strAntwort = "";
+            string strImmerVorne = "";
 
             // Checked in the current working directory, which is not necessarily the folder this
             // program was started from.
@@ -52,20 +52,20 @@ namespace ElteVio
             // Vorbereitungen
             if (bolAntwortGeben)
             {
-                bolAntwort = "ja";
+                strAntwort = "ja";
             }
             else
             {
-                bolAntwort = "nein";
+                strAntwort = "nein";
             }
 
             if (bolImmerImVordergrund)
             {
-                bolImmerVorne = "ja";
+                strImmerVorne = "ja";
             }
             else
             {
-                bolImmerVorne = "nein";
+                strImmerVorne = "nein";
             }
 
             string strDatenNachrichtOhnePfad = "MailNachricht.txt";
@@ -118,8 +118,6 @@ namespace ElteVio
 
             // Erste Prüfungen sind nun vorbei
             // jetzt Datei für die Daten 'strDaten' vorbereiten
-            XMLRoutinen X = new XMLRoutinen();
-            Umgebung Umgeb = new Umgebung();
             // When running from the development folders, every recipient entry below is replaced
             // by one fixed test address. The number of entries stays intAdressen.
             bool bolIDE = Umgebung.ProgrammierOberflaeche();
@@ -153,8 +151,8 @@ namespace ElteVio
             strInhalt = strInhalt + "    <WeitereInformationen " +
                                         "Betreff=\"" + System.Security.SecurityElement.Escape(strBetreff) + "\" " +
                                         "Nachricht=\"" + strDatenNachrichtOhnePfad + "\" " +
-                                        "ImmerImVordergrund=\"" + bolImmerVorne + "\" " +
-                                        "AntwortGeben=\"" + bolAntwort + "\"" +
+                                        "ImmerImVordergrund=\"" + strImmerVorne + "\" " +
+                                        "AntwortGeben=\"" + strAntwort + "\"" +
                                      "/>" + Environment.NewLine;
 
             // Weitere Anhänge
@@ -215,10 +213,10 @@ namespace ElteVio
                 // Cuts the four characters of ".txt" and appends date and time, e.g.
                 // MailNachricht_<yyMMdd>_<hhmmss>.txt. hh is the 12-hour clock, so 06:41:50 and
                 // 18:41:50 give the same name.
-                string DateinamenRestOhneExe = strDatenNachrichtOhnePfad.Substring(0, strDatenNachrichtOhnePfad.Length - 4);
+                string DateinameKopie = strDatenNachrichtOhnePfad.Substring(0, strDatenNachrichtOhnePfad.Length - 4);
 
-                DateinamenRestOhneExe = DateinamenRestOhneExe + "_" + DateTime.Now.ToString("yyMMdd") + "_" + DateTime.Now.ToString("hhmmss") + ".txt";
-                bool bolkop = Datei3.TextDateiSchreiben(DateinamenRestOhneExe, strNachricht);
+                DateinameKopie = DateinameKopie + "_" + DateTime.Now.ToString("yyMMdd") + "_" + DateTime.Now.ToString("hhmmss") + ".txt";
+                Datei3.TextDateiSchreiben(DateinameKopie, strNachricht);
                 System.Windows.Forms.MessageBox.Show("Dateien für Mailprogramm sind vorbereitet.", "Programmieroberfläche");
             }
 

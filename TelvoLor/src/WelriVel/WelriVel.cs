@@ -12,8 +12,8 @@ namespace WelriVel
         { 
             FunktionenFuerIni  objINI = new FunktionenFuerIni();
 
-            string strVariable = objINI.INIStringHolen(Dateiname, "SMTP", "ServerName", "");
-            if (strVariable.Length < 6)
+            string strServer = objINI.INIStringHolen(Dateiname, "SMTP", "ServerName", "");
+            if (strServer.Length < 6)
             {
                 return false;
             }
@@ -58,8 +58,7 @@ namespace WelriVel
                     {
                         // Once inside the section, the next header ends the search and returns the
                         // default.
-                        bool bBool5 = line.Substring(0, 1) == "[";
-                        if (bBool5)
+                        if (line.Substring(0, 1) == "[")
                         {
                             return Vorlage;
                         }
@@ -129,8 +128,8 @@ namespace WelriVel
             }
 
             // INI-Datei einlesen: ========================
-            AldaDor.Dateien objDateraake = new AldaDor.Dateien();
-            string strGanzerText = objDateraake.TextDateiEinlesen(Dateiname);
+            AldaDor.Dateien objDateiLesen = new AldaDor.Dateien();
+            string strGanzerText = objDateiLesen.TextDateiEinlesen(Dateiname);
 
 
             // Prüfung 1: Kapitel in der INI da? Wenn ja Int der Stelle merken, wenn nein hinzufügen.
