@@ -134,7 +134,7 @@ namespace TelvoLor
             this.txtMessage.Name = "txtMessage";
             this.txtMessage.Size = new System.Drawing.Size(683, 113);
             this.txtMessage.TabIndex = 1;
-            this.txtMessage.TextChanged += new System.EventHandler(this.textBox2_TextChanged);
+            this.txtMessage.TextChanged += new System.EventHandler(this.txtMessage_TextChanged);
             // 
             // EineMailSendenTimer
             // 

@@ -32,9 +32,7 @@ namespace TelvoLor
             InitializeComponent();
 
             bool bol = false;
-            string strPass = "TelvoLor gestartet";
-
-            bol = Prot.ProtokollEintragSchreiben(Global.ProgrammKuerzel, strPass, 0, 10);
+            bol = Prot.ProtokollEintragSchreiben(Global.ProgrammKuerzel, "TelvoLor gestartet", 0, 10);
 
             StartVorgang = true;
             this.Height = 520;
@@ -90,7 +88,7 @@ namespace TelvoLor
         /// <summary>
         /// This is the fallback used when the settings hold no SMTP data. It tries Kontakt.ini,
         /// Umsatz.ini and Geld.ini in the current directory, in that order. The first file
-        /// SMTPvollstaendigInIni accepts wins, and strPass keeps its name for the reads below.
+        /// SMTPvollstaendigInIni accepts wins, and strIniDatei keeps its name for the reads below.
         /// </summary>
         public void EinstellungenUebernehmen()
         {
@@ -101,35 +99,35 @@ namespace TelvoLor
             bool bol = false;
             bool Gefunden = false;
 
-            string strPass = "Kontakt.ini";
-            Gefunden = File.Exists(strPass);
+            string strIniDatei = "Kontakt.ini";
+            Gefunden = File.Exists(strIniDatei);
             if (Gefunden == true)
             {
                 WelriVel.MehrereWerteAusINI neu = new WelriVel.MehrereWerteAusINI();
-                EinstellungenVorhanden = neu.SMTPvollstaendigInIni(strPass);
+                EinstellungenVorhanden = neu.SMTPvollstaendigInIni(strIniDatei);
                 bol = EinstellungenVorhanden;
             }
 
             if (bol == false)
             {
-                strPass = "Umsatz.ini";
-                Gefunden = File.Exists(strPass);
+                strIniDatei = "Umsatz.ini";
+                Gefunden = File.Exists(strIniDatei);
                 if (Gefunden == true)
                 {
                     WelriVel.MehrereWerteAusINI neu = new WelriVel.MehrereWerteAusINI();
-                    EinstellungenVorhanden = neu.SMTPvollstaendigInIni(strPass);
+                    EinstellungenVorhanden = neu.SMTPvollstaendigInIni(strIniDatei);
                     bol = EinstellungenVorhanden;
                 }
             }
 
             if (bol == false)
             {
-                strPass = "Geld.ini";
-                Gefunden = File.Exists(strPass);
+                strIniDatei = "Geld.ini";
+                Gefunden = File.Exists(strIniDatei);
                 if (Gefunden == true)
                 {
                     WelriVel.MehrereWerteAusINI neu = new WelriVel.MehrereWerteAusINI();
-                    EinstellungenVorhanden = neu.SMTPvollstaendigInIni(strPass);
+                    EinstellungenVorhanden = neu.SMTPvollstaendigInIni(strIniDatei);
                     bol = EinstellungenVorhanden;
                 }
             }
@@ -149,15 +147,15 @@ namespace TelvoLor
             if (bol == true)
             {
                 var funk = new WelriVel.FunktionenFuerIni();
-                txtSMTPServer.Text = funk.INIStringHolen(strPass, "SMTP", "ServerName", "");
+                txtSMTPServer.Text = funk.INIStringHolen(strIniDatei, "SMTP", "ServerName", "");
                 Properties.Settings.Default.SMTPServer = txtSMTPServer.Text;
 
                 string strRohpassDatei = "SMTP.txt";  // Hier wird SMTP-Einstellungsdatei festgelegt
                 string tempUsername = "";
                 string tempPasswort = "";
 
-                bool Dinnen = File.Exists(strRohpassDatei);
-                if (Dinnen == true)
+                bool SMTPDateiVorhanden = File.Exists(strRohpassDatei);
+                if (SMTPDateiVorhanden == true)
                 {
                     var dat = new AldaDor.Dateien();
                     string Klartext = dat.TextDateiEinlesen(strRohpassDatei);
@@ -176,16 +174,16 @@ namespace TelvoLor
                     Properties.Settings.Default.Passwort = TextVerschluesseln(tempPasswort);
                 }
 
-                txtMeinName.Text = funk.INIStringHolen(strPass, "Sender", "Name", "");
+                txtMeinName.Text = funk.INIStringHolen(strIniDatei, "Sender", "Name", "");
                 Properties.Settings.Default.MeinName = txtMeinName.Text;
 
-                txtMeineEMail.Text = funk.INIStringHolen(strPass, "Sender", "Email", "");
+                txtMeineEMail.Text = funk.INIStringHolen(strIniDatei, "Sender", "Email", "");
                 Properties.Settings.Default.MeineEMail = txtMeineEMail.Text;
 
-                txtMeineFirmaOrganisation.Text = funk.INIStringHolen(strPass, "Sender", "Organization", "");
+                txtMeineFirmaOrganisation.Text = funk.INIStringHolen(strIniDatei, "Sender", "Organization", "");
                 Properties.Settings.Default.MeineFirmaOrganisation = txtMeineFirmaOrganisation.Text;
 
-                txtReplyTo.Text = funk.INIStringHolen(strPass, "Sender", "ReplyTo", "");
+                txtReplyTo.Text = funk.INIStringHolen(strIniDatei, "Sender", "ReplyTo", "");
                 Properties.Settings.Default.ReplyTo = txtReplyTo.Text;
 
                 Properties.Settings.Default.Save();
@@ -330,24 +328,23 @@ namespace TelvoLor
         /// </summary>
         public void AdressenEinlesen()
         {
-            string ordner = Directory.GetCurrentDirectory();
             var Gefunden = false;
-            string strPassTXT = "MailDat.txt";
-            bool bolTXT = File.Exists(strPassTXT);
+            string strDateiTXT = "MailDat.txt";
+            bool bolTXT = File.Exists(strDateiTXT);
             if (bolTXT == true) {
-                bool b = Prot.ProtokollEintragSchreiben(Global.ProgrammKuerzel, strPassTXT + " ist vorhanden.", 0, 10);
+                bool b = Prot.ProtokollEintragSchreiben(Global.ProgrammKuerzel, strDateiTXT + " ist vorhanden.", 0, 10);
                 Gefunden = true;
             }
-            string strPassXML = "MailDat.xml";
-            bool bolXML = File.Exists(strPassXML);
+            string strDateiXML = "MailDat.xml";
+            bool bolXML = File.Exists(strDateiXML);
             if (bolXML == true) {
-                bool b = Prot.ProtokollEintragSchreiben(Global.ProgrammKuerzel, strPassXML + " ist vorhanden.", 0, 10);
+                bool b = Prot.ProtokollEintragSchreiben(Global.ProgrammKuerzel, strDateiXML + " ist vorhanden.", 0, 10);
                 Gefunden = true;
             }
 
             if (Gefunden == false)
             {
-                string Meldung = "Die Datei " + strPassXML + " wurde nicht gefunden!";
+                string Meldung = "Die Datei " + strDateiXML + " wurde nicht gefunden!";
                 bool b = Prot.ProtokollEintragSchreiben(Global.ProgrammKuerzel, Meldung, 0, 10);
                 // No branch below clears the list when neither job file exists, so this
                 // placeholder stays as the only recipient.
@@ -361,8 +358,8 @@ namespace TelvoLor
             xmlReaderSettings.IgnoreWhitespace = false;
             xmlReaderSettings.IgnoreComments = false;
 
-            var xmlTXTISCHDatei = File.Exists("MailDat.txt");
-            if (xmlTXTISCHDatei == true)
+            var TXTDateiVorhanden = File.Exists("MailDat.txt");
+            if (TXTDateiVorhanden == true)
             {
                 lstEmpfaenger.Items.Clear();
                 // Each line has the form Feld=Inhalt, split at the first '='. "Betreff=A=B" gives
@@ -457,9 +454,9 @@ namespace TelvoLor
 
             else // Hier wird eigentlich XML anwendungsbereit gemacht
             {
-                var xmlXMLISCHDatei = File.Exists("MailDat.xml");
+                var XMLDateiVorhanden = File.Exists("MailDat.xml");
 
-                if (xmlXMLISCHDatei == true)
+                if (XMLDateiVorhanden == true)
                 {
                     Prot.ProtokollEintragSchreiben(Global.ProgrammKuerzel, "Der Auftrag ist gefunden.", 0, 10);
                     // In XML mode the timer is armed only when AntwortGeben is "ja". Otherwise
@@ -630,7 +627,6 @@ namespace TelvoLor
 
                 string path = System.Windows.Forms.Application.ExecutablePath;
 
-                AldaDor.Protokolle Prot = new AldaDor.Protokolle();
                 bool bol = Prot.ProtokollEintragSchreiben(Global.ProgrammKuerzel, "Anwendung wird beendet: " + path, 0, 10);
 
                 // Environment.Exit(1) is reached only without a running message loop.
@@ -646,7 +642,7 @@ namespace TelvoLor
                 }
             }
         }
-        private void textBox2_TextChanged(object sender, EventArgs e)
+        private void txtMessage_TextChanged(object sender, EventArgs e)
         {
 
         }
@@ -745,12 +741,10 @@ namespace TelvoLor
         private void lstEmpfaenger_KeyUp(object sender, KeyEventArgs e)
         {
             int g = lstEmpfaenger.SelectedIndex;
-            g = g--;
             lstEmpfaenger.SelectedIndex = g;
             if (e.KeyCode == Keys.Delete)
             {
                 if (g < 0) { return; }
-                int h = lstEmpfaenger.Items.Count;
                 lstEmpfaenger.Items.RemoveAt(g);
                 label2.Text = lstEmpfaenger.Items.Count.ToString() + " Adressen:";
 
@@ -804,9 +798,9 @@ namespace TelvoLor
                 }
                 if (this.GleichBeenden == false)
                 {
-                string strIntervall6 = this.txtIntervall.Text;
+                string strIntervall = this.txtIntervall.Text;
                 // Seconds become milliseconds here: "7" gives an interval of 7000.
-                int Intervall = int.Parse(strIntervall6);
+                int Intervall = int.Parse(strIntervall);
                 this.EineMailSendenTimer.Interval = Intervall * 1000;
                 this.EineMailSendenTimer.Enabled = true;    
                 }
@@ -826,40 +820,40 @@ namespace TelvoLor
                     // The job files are deleted before AnwendungBeenden runs. Form1_FormClosing
                     // asks for confirmation only while all three exist, so with them gone the exit
                     // goes through without a question.
-                    string strPass3 = "MailDat.xml";
-                    bool vorhanden1 = File.Exists(strPass3);
+                    string strDateiXML = "MailDat.xml";
+                    bool vorhanden1 = File.Exists(strDateiXML);
                     if (vorhanden1 == true) 
                     {
-                        var datname = new AldaDor.Dateien();
-                        var bol = datname.DateiLoeschen(strPass3);
+                        var objDatei = new AldaDor.Dateien();
+                        var bol = objDatei.DateiLoeschen(strDateiXML);
                         if (bol == false)
                         {
                             MessageBox.Show("Der Auftrag konnte nicht gelöscht werden!");
                         }
 
                     }
-                    string strPass2 = "MailDat.txt";
-                    bool vorhanden2 = File.Exists(strPass2);
+                    string strDateiTXT = "MailDat.txt";
+                    bool vorhanden2 = File.Exists(strDateiTXT);
                     if (vorhanden2 == true)
                     {
-                        var datname = new AldaDor.Dateien();
-                        var bol = datname.DateiLoeschen(strPass2);
+                        var objDatei = new AldaDor.Dateien();
+                        var bol = objDatei.DateiLoeschen(strDateiTXT);
                         if (bol == false)
                         {
-                            MessageBox.Show(strPass2 + " konnte nicht gelöscht werden!");
+                            MessageBox.Show(strDateiTXT + " konnte nicht gelöscht werden!");
                         }
 
                     }
 
-                    string strPass1 = "MailNachricht.txt";
-                    bool vorhanden = File.Exists(strPass1);
+                    string strDateiNachricht = "MailNachricht.txt";
+                    bool vorhanden = File.Exists(strDateiNachricht);
                     if (vorhanden == true)
                     {
-                        var datname = new AldaDor.Dateien();
-                        var bol = datname.DateiLoeschen(strPass1);
+                        var objDatei = new AldaDor.Dateien();
+                        var bol = objDatei.DateiLoeschen(strDateiNachricht);
                         if (bol == false)
                         {
-                            MessageBox.Show(strPass1 + " konnte nicht gelöscht werden!");
+                            MessageBox.Show(strDateiNachricht + " konnte nicht gelöscht werden!");
                         }
 
                     }
@@ -888,24 +882,24 @@ namespace TelvoLor
                 System.Threading.Thread.Sleep(2000);
                 Application.DoEvents();
 
-                string strPass3 = "MailDat.xml";
-                bool vorhanden1 = File.Exists(strPass3);
+                string strDateiXML = "MailDat.xml";
+                bool vorhanden1 = File.Exists(strDateiXML);
                 if (vorhanden1 == true)
                 {
-                    var datname = new AldaDor.Dateien();
-                    var bol = datname.DateiLoeschen(strPass3);
+                    var objDatei = new AldaDor.Dateien();
+                    var bol = objDatei.DateiLoeschen(strDateiXML);
                     if (bol == false)
                     {
                         MessageBox.Show("Der Auftrag konnte nicht gelöscht werden!");
                     }
                 }
-                string strPass2 = "MailDat.txt";
-                if (File.Exists(strPass2) == true)
+                string strDateiTXT = "MailDat.txt";
+                if (File.Exists(strDateiTXT) == true)
                 {
-                    var datname = new AldaDor.Dateien();
-                    if (datname.DateiLoeschen(strPass2) == false)
+                    var objDatei = new AldaDor.Dateien();
+                    if (objDatei.DateiLoeschen(strDateiTXT) == false)
                     {
-                        MessageBox.Show(strPass2 + " konnte nicht gelöscht werden!");
+                        MessageBox.Show(strDateiTXT + " konnte nicht gelöscht werden!");
                     }
                 }
                 AnwendungBeenden();
@@ -922,9 +916,9 @@ namespace TelvoLor
             // not count in either place.
             if (txtSMTPServer2.Text != "")
             {
-                string tempStri = txtSMTPServer2.Text.ToLower();
-                int intGmxGefunden = tempStri.IndexOf("gmx");
-                int intGmailGefunden = tempStri.IndexOf("gmail");
+                string strServer2 = txtSMTPServer2.Text.ToLower();
+                int intGmxGefunden = strServer2.IndexOf("gmx");
+                int intGmailGefunden = strServer2.IndexOf("gmail");
                 if (intGmxGefunden > 0) { gmxAccountGefunden = true; }
                 if (intGmailGefunden > 0) { gmailAccountGefunden = true; }
             }
@@ -941,9 +935,9 @@ namespace TelvoLor
             catch { }
 
             string strTo = "";
-            string strPro = "";
+            string strNachricht = "";
 
-            strPro = txtMessage.Text.ToString();
+            strNachricht = txtMessage.Text;
 
             var mail = new MailMessage();
             bool bolUmgeleitet = false;
@@ -1003,7 +997,7 @@ namespace TelvoLor
                 mail.Bcc.Add(txtBCC.Text);
                 if (bolUmgeleitet == true) { txtBCC.BackColor = System.Drawing.Color.IndianRed; cmdSenden.Enabled = false; System.Threading.Thread.Sleep(3000); bool bol = Prot.ProtokollEintragSchreiben(Global.ProgrammKuerzel, "Hier auf der Programmierumgebung wird BCC an " + txtBCC.Text + " umgeleitet!", 0, 10); }
 
-                bool bol111 = Prot.ProtokollEintragSchreiben(Global.ProgrammKuerzel, "BCC: " + txtBCC.Text, 0, 10);
+                Prot.ProtokollEintragSchreiben(Global.ProgrammKuerzel, "BCC: " + txtBCC.Text, 0, 10);
 
             }
             // Tab 1 is reselected before every send, so a tab picked by hand is not kept. The
@@ -1063,8 +1057,8 @@ namespace TelvoLor
             // Adresse must be a well-formed address. The MailAddress constructor throws on an
             // empty or malformed value, and this line is outside the try below.
             mail.From = new MailAddress(Adresse);  // Hier wird der Sender der E-Mail zugeordnet.
-            strPro = strPro.Replace("[EMailAdresse]", strTo);
-            mail.Body = strPro;
+            strNachricht = strNachricht.Replace("[EMailAdresse]", strTo);
+            mail.Body = strNachricht;
             mail.Subject = txtBetreff.Text;
             // A missing attachment file does not stop the send; the mail goes out without it. The
             // attachment list turns red, and AnwendungBeenden and the final tick branch both
@@ -1286,8 +1280,8 @@ namespace TelvoLor
         {
             if (lstAnhang.SelectedItem == null) { return; }
             string strDatei = lstAnhang.SelectedItem.ToString();  // Hier wird der Dateiname entnommen
-            bool dinn = System.IO.File.Exists(strDatei);
-            if (dinn == true)
+            bool bolVorhanden = System.IO.File.Exists(strDatei);
+            if (bolVorhanden == true)
             {
                 System.Diagnostics.Process.Start(strDatei); // Hier wird das Programm mit der gewaehlten Datei geöffnet, pdf, odt.
             }
@@ -1497,21 +1491,21 @@ namespace TelvoLor
         {
             string currDir = Directory.GetCurrentDirectory();
 
-            string strPass1 = currDir + "\\MailDat.txt";
-            string strPass2 = currDir + "\\MailDat.xml";
-            string strPass3 = currDir + "\\MailNachricht.txt";
-            bool b1 = System.IO.File.Exists(strPass1);
-            bool b2 = System.IO.File.Exists(strPass2);
-            bool b3 = System.IO.File.Exists(strPass3);
+            string strDateiTXT = currDir + "\\MailDat.txt";
+            string strDateiXML = currDir + "\\MailDat.xml";
+            string strDateiNachricht = currDir + "\\MailNachricht.txt";
+            bool b1 = System.IO.File.Exists(strDateiTXT);
+            bool b2 = System.IO.File.Exists(strDateiXML);
+            bool b3 = System.IO.File.Exists(strDateiNachricht);
             if ((b1 == true) && (b2 == true) && (b3 == true))
             {
                 DialogResult save = MessageBox.Show("Soll das Fenster wirklich geschlossen werden, ohne die Nachricht zu versenden?", "Funktion beenden?", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                 if (save == DialogResult.Yes)
                 {
                     AldaDor.Dateien Datei = new AldaDor.Dateien();
-                    Datei.DateiLoeschen(strPass1);
-                    Datei.DateiLoeschen(strPass2);
-                    Datei.DateiLoeschen(strPass3);
+                    Datei.DateiLoeschen(strDateiTXT);
+                    Datei.DateiLoeschen(strDateiXML);
+                    Datei.DateiLoeschen(strDateiNachricht);
                     AntwortDateiSchreiben("Abgebrochen: " + txtBetreff.Text);                    
                 }
                 else { e.Cancel = true; }
@@ -1525,14 +1519,11 @@ namespace TelvoLor
         {
             if (AntwortGeben == "ja")
             {
-                System.Globalization.CultureInfo cultures = new System.Globalization.CultureInfo("de-DE");
-                DateTime DatVersand = DateTime.Now;
                 string Dateiname = "ValroroMailGesendet.txt";
-                string Text = Inhalt;
 
                 using (var tw = new StreamWriter(Dateiname, true))
                 {
-                    tw.WriteLine(Text);
+                    tw.WriteLine(Inhalt);
                 }
             }
         }
